@@ -1,0 +1,14 @@
+namespace DataAccess
+{
+    public partial class sp_helpdiagrams_Result
+    {
+        /// <summary>
+        /// Shape of a stored procedure result row; no keys or navigation.
+        /// </summary>
+        public string Database { get; set; }
+        public string Name { get; set; }
+        public int ID { get; set; }
+        public string Owner { get; set; }
+        public int OwnerID { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace DataAccess
+{
+    using System;
+    
+    public partial class sysdiagram
+    {
+        public string name { get; set; }
+        public int principal_id { get; set; }
+        public int diagram_id { get; set; }
+        /// <summary>
+        /// version is nullable and definition may be null; check both before use.
+        /// </summary>
+        public Nullable<int> version { get; set; }
+        public byte[] definition { get; set; }
+    }
+}
