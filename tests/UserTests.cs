@@ -1,0 +1,57 @@
+namespace DataAccess.Tests
+{
+    using System.Linq;
+    using Xunit;
+
+    public class UserTests : DatabaseTest
+    {
+        [Fact]
+        public void UsersLoadRoleLocationLanguagesAndReportingLinks()
+        {
+            StorePeople();
+            StoreLookup(2, "Language", "EN", "AR");
+            Store(new User_Language { User_Language_Id = 9, Site_User_Id = 6, Language_Id = 22 },
+                new Manager_Executive { Manager_Exec_Id = 7, Executive_Id = 6, Manager_Id = 5 });
+
+            using (var db = NewContext())
+            {
+                var user = db.Site_User.Find(6);
+                Assert.Equal("Sales", user.Role.Role_Name);
+                Assert.Equal("Ruwi", user.Location.Location_Name);
+                Assert.Equal("AR", user.User_Language.Single().ParameterDet.Code);
+                Assert.Equal(5, user.Manager_Executive.Single().Manager_Id);
+                Assert.Empty(db.Site_User.Find(5).Manager_Executive);
+                Assert.Equal("Salim", db.ParameterDets.Find(22).User_Language.Single().Site_User.Name);
+                Assert.Equal(2, db.Roles.Find(4).Site_User.Count);
+            }
+        }
+
+        [Fact]
+        public void MenusLoadAccessTypesRolePagesAndRights()
+        {
+            StorePeople();
+            StoreLookup(3, "Menu Status", "Active");
+            StoreLookup(4, "Access Type", "View", "Create");
+            Store(new Menu { MenuId = 1, MenuName = "Reports", MenuStatus = 31, MenuOrder = 1 },
+                new Menu { MenuId = 2, MenuName = "Daily", MenuParentId = 1, MenuStatus = 31, MenuOrder = 1 },
+                new MenuAccess { MenuAccessId = 5, MenuId = 2, AccessType = 42 },
+                new MenuRolePage { MenuRoleId = 6, MenuId = 2, RoleId = 4, PageUrl = "/daily" },
+                new RoleRight { RightsId = 7, RoleId = 4, MenuId = 2, AccessType = 41 });
+
+            using (var db = NewContext())
+            {
+                var menu = db.Menus.Find(2);
+                Assert.Equal("Active", menu.ParameterDet.Code);
+                Assert.Equal("Create", menu.MenuAccesses.Single().ParameterDet.Code);
+                Assert.Equal("/daily", menu.MenuRolePages.Single().PageUrl);
+                Assert.Equal("View", menu.RoleRights.Single().ParameterDet.Code);
+                var role = db.Roles.Find(4);
+                Assert.Same(menu, role.MenuRolePages.Single().Menu);
+                Assert.Same(menu, role.RoleRights.Single().Menu);
+                Assert.Equal(2, db.ParameterDets.Find(31).Menus.Count);
+                Assert.Same(menu, db.ParameterDets.Find(42).MenuAccesses.Single().Menu);
+                Assert.Same(role, db.ParameterDets.Find(41).RoleRights.Single().Role);
+            }
+        }
+    }
+}
