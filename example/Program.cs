@@ -37,4 +37,9 @@ using (var db = new DSREntities(options))
     Console.WriteLine($"  contact:  {visit.Contact.Contact_Name}, {visit.Contact.Department}");
     Console.WriteLine($"  customer: {customer.Customer_Name} ({customer.ParameterDet.Description}), updated by {customer.Site_User.Name}");
     Console.WriteLine($"  place:    {customer.Location.Location_Name}, {customer.Location.Region.Region_Name}, {customer.Location.Region.Country.Country_Name}");
+
+    var user = db.UserRoleLocationRegionCountryViews.Single(v => v.Site_User_Id == visit.Site_User_Id);
+    Console.WriteLine($"View:  {user.Name}, {user.Role_Name} at {user.Location_Name}, {user.Region_Name}, {user.Country_Name}");
+    var active = db.GetActiveContactCustomerLocation().First(r => r.Site_User_Id == visit.Site_User_Id);
+    Console.WriteLine($"Query: {user.Name} may visit {active.Customer_Name}, contact {active.Contact_Name}");
 }

@@ -35,6 +35,12 @@ namespace DataAccess
         public virtual DbSet<User_Language> User_Language { get; set; }
         public virtual DbSet<sysdiagram> sysdiagrams { get; set; }
 
+        public virtual DbSet<ActiveContactCustomerLocationView> ActiveContactCustomerLocationViews { get; set; }
+        public virtual DbSet<ActiveCustomerLocationRegionCountryView> ActiveCustomerLocationRegionCountryViews { get; set; }
+        public virtual DbSet<DSRReportView> DSRReportViews { get; set; }
+        public virtual DbSet<DsrContactCustomerLocationView> DsrContactCustomerLocationViews { get; set; }
+        public virtual DbSet<UserRoleLocationRegionCountryView> UserRoleLocationRegionCountryViews { get; set; }
+
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
             optionsBuilder.UseLazyLoadingProxies();
@@ -97,6 +103,12 @@ namespace DataAccess
             modelBuilder.Entity<DSR>().HasOne(e => e.Contact).WithMany(e => e.DSRs).HasForeignKey(e => e.Contact_Id);
             modelBuilder.Entity<Absent>().HasOne(e => e.Site_User).WithMany(e => e.Absents).HasForeignKey(e => e.Site_User_Id);
             modelBuilder.Entity<Target>().HasOne(e => e.Site_User).WithMany(e => e.Targets).HasForeignKey(e => e.Site_User_Id);
+
+            modelBuilder.Entity<ActiveContactCustomerLocationView>().HasNoKey().ToSqlQuery(ActiveContactCustomerLocationSql);
+            modelBuilder.Entity<ActiveCustomerLocationRegionCountryView>().HasNoKey().ToSqlQuery(ActiveCustomerLocationRegionCountrySql);
+            modelBuilder.Entity<DSRReportView>().HasNoKey().ToSqlQuery(DSRReportSql);
+            modelBuilder.Entity<DsrContactCustomerLocationView>().HasNoKey().ToSqlQuery(DsrContactCustomerLocationSql);
+            modelBuilder.Entity<UserRoleLocationRegionCountryView>().HasNoKey().ToSqlQuery(UserRoleLocationRegionCountrySql);
         }
     }
 }

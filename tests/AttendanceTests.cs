@@ -32,6 +32,7 @@ namespace DataAccess.Tests
                 Assert.Equal(5000, target.Sales);
                 Assert.Null(target.Collection);
                 Assert.Equal("Salim", db.Targets.Find(9).Site_User.Name);
+                Assert.Equal(5000, db.GetTarget().Single(t => t.Site_User_Id == 6).Sales);
             }
         }
     }

@@ -15,6 +15,11 @@ namespace DataAccess.Tests
                 var diagram = db.sysdiagrams.Single();
                 Assert.True(diagram.diagram_id > 0);
                 Assert.Equal(new byte[] { 1, 2, 3 }, diagram.definition);
+
+                var listed = db.sp_helpdiagrams().Single();
+                Assert.Equal(new object[] { "main", "Sales", diagram.diagram_id, null, 1 }, new object[] { listed.Database, listed.Name, listed.ID, listed.Owner, listed.OwnerID });
+                Assert.Equal(new byte[] { 1, 2, 3 }, db.sp_helpdiagramdefinition("Sales").Single().definition);
+                Assert.Empty(db.sp_helpdiagramdefinition("Other"));
             }
         }
     }

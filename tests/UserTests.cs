@@ -23,6 +23,17 @@ namespace DataAccess.Tests
                 Assert.Empty(db.Site_User.Find(5).Manager_Executive);
                 Assert.Equal("Salim", db.ParameterDets.Find(22).User_Language.Single().Site_User.Name);
                 Assert.Equal(2, db.Roles.Find(4).Site_User.Count);
+
+                Assert.Equal("Sales", db.GetRole().Single(r => r.Role_Id == 4).Role_Name);
+                Assert.Equal(3, db.GetSiteUser().Single(u => u.Site_User_Id == 6).Location_Id);
+                Assert.Equal(new int?[] { null, 22 }, db.GetUser().OrderBy(u => u.Site_User_Id).Select(u => u.Language_Id));
+                Assert.Equal("Salim", db.GetManagerExecutive().Single(m => m.Manager_Id == 5).Name);
+                var view = db.UserRoleLocationRegionCountryViews.Single(v => v.Site_User_Id == 6);
+                Assert.Equal(new object[] { "Sales", "Ruwi", 2, "Muscat", 1, "Oman" },
+                    new object[] { view.Role_Name, view.Location_Name, view.Region_Id, view.Region_Name, view.Country_Id, view.Country_Name });
+                Assert.Equal("Oman", db.GetUserRoleLocationRegionCountry().Single(u => u.Site_User_Id == 5).Country_Name);
+                Assert.Equal(6, db.GetReporteesForUserCreation(5).Single().Site_User_Id);
+                Assert.Empty(db.GetReporteesForUserCreation(6));
             }
         }
 
