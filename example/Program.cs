@@ -42,4 +42,7 @@ using (var db = new DSREntities(options))
     Console.WriteLine($"View:  {user.Name}, {user.Role_Name} at {user.Location_Name}, {user.Region_Name}, {user.Country_Name}");
     var active = db.GetActiveContactCustomerLocation().First(r => r.Site_User_Id == visit.Site_User_Id);
     Console.WriteLine($"Query: {user.Name} may visit {active.Customer_Name}, contact {active.Contact_Name}");
+    var manager = db.Manager_Executive.Single().Manager_Id;
+    var day = db.GetManagerReport(manager, today).Single();
+    Console.WriteLine($"Manager's report: {day.Executive_Name} {day.Present}, {day.DSR_Submitted} report(s), sales {day.Sales}, collection {day.Collection}");
 }
