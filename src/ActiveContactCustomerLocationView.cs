@@ -2,6 +2,11 @@ using System;
 namespace DataAccess
 {
     
+    /// <summary>
+    /// Read-only projection of active contacts joined to their customer and location.
+    /// Contact_Id and Contact_Status are nullable, so a customer with no contacts still yields
+    /// a row with those fields empty.
+    /// </summary>
     public  class ActiveContactCustomerLocationView
     {
         public Nullable<int> Contact_Id { get; set; }
@@ -18,11 +23,6 @@ namespace DataAccess
         public string Customer_Name_BL { get; set; }
         public string Contact_Name_BL { get; set; }
         public int Updated_By { get; set; }
-        /// <summary>
-        /// Read-only projection of active contacts joined to their customer and location.
-        /// Contact_Id and Contact_Status are nullable, so a customer with no contacts still yields
-        /// a row with those fields empty.
-        /// </summary>
         public System.DateTime Updated_Date { get; set; }
         public string Customer_Code { get; set; }
         public Nullable<int> Business_Type { get; set; }

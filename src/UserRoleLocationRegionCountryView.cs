@@ -1,11 +1,11 @@
 namespace DataAccess
 {
+    /// <summary>
+    /// Flat read model joining user, role, location, region and country; it has no navigation
+    /// properties.
+    /// </summary>
     public partial class UserRoleLocationRegionCountryView
     {
-        /// <summary>
-        /// Flat read model joining user, role, location, region and country; it has no navigation
-        /// properties.
-        /// </summary>
         public int Site_User_Id { get; set; }
         public string Name { get; set; }
         public string Email { get; set; }

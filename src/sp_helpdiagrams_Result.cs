@@ -1,10 +1,10 @@
 namespace DataAccess
 {
+    /// <summary>
+    /// Shape of a stored procedure result row; no keys or navigation.
+    /// </summary>
     public partial class sp_helpdiagrams_Result
     {
-        /// <summary>
-        /// Shape of a stored procedure result row; no keys or navigation.
-        /// </summary>
         public string Database { get; set; }
         public string Name { get; set; }
         public int ID { get; set; }
