@@ -90,7 +90,7 @@ namespace DataAccess
                     Sales_Return = Sum(reports, d => d.Sales_Return),
                     Time_Customer = Sum(reports, d => d.Time_Spent),
                     Time_Merchandiser = Sum(reports, d => d.Time_w_Merchandiser),
-                    Time_In_Office = header == null ? null : (Nullable<int>)(Minutes(header.Morning_Time_In, header.Morning_Time_Out) + Minutes(header.Evening_Time_In, header.Evening_Time_Out)),
+                    Time_In_Office = header == null ? null : Minutes(header.Morning_Time_In, header.Morning_Time_Out) + Minutes(header.Evening_Time_In, header.Evening_Time_Out),
                 };
             }).ToList();
         }
